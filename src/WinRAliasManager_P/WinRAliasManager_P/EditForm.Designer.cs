@@ -248,7 +248,6 @@ namespace WinRAliasManager
             // 
             // btnSave
             // 
-            this.btnSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.btnSave.FlatStyle = System.Windows.Forms.FlatStyle.System;
             this.btnSave.Location = new System.Drawing.Point(63, 7);
             this.btnSave.Name = "btnSave";
@@ -283,7 +282,6 @@ namespace WinRAliasManager
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "EditForm";
             this.Load += new System.EventHandler(this.EditForm_Load);
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.EditForm_FormClosing);
             this.grpAlias.ResumeLayout(false);
             this.grpAlias.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);

@@ -154,6 +154,9 @@ namespace WinRAliasManager
             }
             (Owner as Form1).lSystemWideAliases = newData.SystemWideAlias;
             _AliasData.Alias = newData.Alias;
+            // Set here, not by btnSave: Mono raises FormClosing when the button sets it, before this handler can
+            // set CancelClose, so the dialog closed on errors; now it closes only here and EditForm_FormClosing is not wired.
+            DialogResult = DialogResult.OK;
         }
 
         private void EditForm_FormClosing(object sender, FormClosingEventArgs e)
