@@ -10,7 +10,7 @@ namespace WinRAliasManager
         private System.Windows.Forms.GroupBox grpAlias;
         private System.Windows.Forms.TableLayoutPanel tableLayoutPanel1;
         private System.Windows.Forms.Label lblAlias;
-        private System.Windows.Forms.GroupBox grpFilePAth;
+        private System.Windows.Forms.GroupBox grpFilePath;
         private System.Windows.Forms.Button btnBrowse;
         private System.Windows.Forms.TextBox txtFilePath;
         private System.Windows.Forms.Label lblFilePath;
@@ -51,7 +51,7 @@ namespace WinRAliasManager
             this.txtAlias = new System.Windows.Forms.TextBox();
             this.lblAlias = new System.Windows.Forms.Label();
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
-            this.grpFilePAth = new System.Windows.Forms.GroupBox();
+            this.grpFilePath = new System.Windows.Forms.GroupBox();
             this.btnBrowse = new System.Windows.Forms.Button();
             this.txtFilePath = new System.Windows.Forms.TextBox();
             this.lblFilePath = new System.Windows.Forms.Label();
@@ -67,7 +67,7 @@ namespace WinRAliasManager
             this.openFileDialog1 = new System.Windows.Forms.OpenFileDialog();
             this.grpAlias.SuspendLayout();
             this.tableLayoutPanel1.SuspendLayout();
-            this.grpFilePAth.SuspendLayout();
+            this.grpFilePath.SuspendLayout();
             this.grpAdditional.SuspendLayout();
             this.panel1.SuspendLayout();
             this.SuspendLayout();
@@ -108,7 +108,7 @@ namespace WinRAliasManager
             this.tableLayoutPanel1.ColumnCount = 1;
             this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
             this.tableLayoutPanel1.Controls.Add(this.grpAlias, 0, 0);
-            this.tableLayoutPanel1.Controls.Add(this.grpFilePAth, 0, 1);
+            this.tableLayoutPanel1.Controls.Add(this.grpFilePath, 0, 1);
             this.tableLayoutPanel1.Controls.Add(this.grpAdditional, 0, 2);
             this.tableLayoutPanel1.Controls.Add(this.panel1, 0, 3);
             this.tableLayoutPanel1.Dock = System.Windows.Forms.DockStyle.Fill;
@@ -122,19 +122,19 @@ namespace WinRAliasManager
             this.tableLayoutPanel1.Size = new System.Drawing.Size(391, 304);
             this.tableLayoutPanel1.TabIndex = 1;
             // 
-            // grpFilePAth
+            // grpFilePath
             // 
-            this.grpFilePAth.Controls.Add(this.btnBrowse);
-            this.grpFilePAth.Controls.Add(this.txtFilePath);
-            this.grpFilePAth.Controls.Add(this.lblFilePath);
-            this.grpFilePAth.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.grpFilePAth.ForeColor = System.Drawing.Color.SteelBlue;
-            this.grpFilePAth.Location = new System.Drawing.Point(3, 71);
-            this.grpFilePAth.Name = "grpFilePAth";
-            this.grpFilePAth.Size = new System.Drawing.Size(385, 65);
-            this.grpFilePAth.TabIndex = 1;
-            this.grpFilePAth.TabStop = false;
-            this.grpFilePAth.Text = "File Path";
+            this.grpFilePath.Controls.Add(this.btnBrowse);
+            this.grpFilePath.Controls.Add(this.txtFilePath);
+            this.grpFilePath.Controls.Add(this.lblFilePath);
+            this.grpFilePath.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.grpFilePath.ForeColor = System.Drawing.Color.SteelBlue;
+            this.grpFilePath.Location = new System.Drawing.Point(3, 71);
+            this.grpFilePath.Name = "grpFilePath";
+            this.grpFilePath.Size = new System.Drawing.Size(385, 65);
+            this.grpFilePath.TabIndex = 1;
+            this.grpFilePath.TabStop = false;
+            this.grpFilePath.Text = "File Path";
             // 
             // btnBrowse
             // 
@@ -285,8 +285,8 @@ namespace WinRAliasManager
             this.grpAlias.ResumeLayout(false);
             this.grpAlias.PerformLayout();
             this.tableLayoutPanel1.ResumeLayout(false);
-            this.grpFilePAth.ResumeLayout(false);
-            this.grpFilePAth.PerformLayout();
+            this.grpFilePath.ResumeLayout(false);
+            this.grpFilePath.PerformLayout();
             this.grpAdditional.ResumeLayout(false);
             this.grpAdditional.PerformLayout();
             this.panel1.ResumeLayout(false);
