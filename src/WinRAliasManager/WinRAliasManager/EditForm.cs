@@ -177,10 +177,8 @@ namespace WinRAliasManager
         {
             string validCharRegEx = @"[^A-Za-z0-9\._\+]";
             string alias = txtAlias.Text.Trim();
-            string replace = "";
             Regex reg = new Regex(validCharRegEx);
-            string result = reg.Replace(alias, replace);
-            txtAlias.Text = result;
+            txtAlias.Text = reg.Replace(alias, "");
         }
     }
 }
